@@ -31,6 +31,7 @@ namespace Plugin.Extension.Tests
                 logger.Error("No printer");
                 logger.Warning(new InvalidOperationException("lost"), "Slow answer");
                 logger.Debug("Detail");
+                logger.Fatal(new InvalidOperationException("down"), "Host stopped");
             });
 
             Assert.Equal(new[]
@@ -40,6 +41,7 @@ namespace Plugin.Extension.Tests
                 "Error: No printer",
                 "Warn: Slow answer",
                 "Warn: Detail",
+                "Error: Host stopped | System.InvalidOperationException: down",
             }, lines);
         }
 

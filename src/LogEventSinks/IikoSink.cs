@@ -23,13 +23,13 @@ namespace Plugin.Extension.LogEventSinks
             // A null format provider renders with the current culture.
             var logMessage = logEvent.RenderMessage(_formatProvider);
 
-            // Only Error carries the exception through; exceptions on other levels are dropped.
-            if (logEvent.Level == LogEventLevel.Error
+            // Error and Fatal carry the exception through; exceptions on other levels are dropped.
+            if (logEvent.Level >= LogEventLevel.Error
                 && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(logMessage, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(logMessage);
             }
@@ -39,7 +39,7 @@ namespace Plugin.Extension.LogEventSinks
             }
             else
             {
-                // Verbose, Debug, Warning and Fatal all land here as warnings.
+                // Verbose, Debug and Warning all land here as warnings.
                 PluginContext.Log.Warn(logMessage);
             }
         }
