@@ -16,9 +16,13 @@ namespace Plugin.Extension.Tests
             var output = new StringWriter();
             var console = Console.Out;
             Console.SetOut(output);
-            log(new LoggerConfiguration().MinimumLevel.Verbose().WriteTo.IikoSink(formatProvider).CreateLogger());
+            log(new LoggerConfiguration()
+                .MinimumLevel.Verbose()
+                .WriteTo.IikoSink(formatProvider)
+                .CreateLogger());
             Console.SetOut(console);
-            return output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            return output.ToString()
+                .Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         [Fact]
@@ -32,6 +36,7 @@ namespace Plugin.Extension.Tests
                 logger.Warning(new InvalidOperationException("lost"), "Slow answer");
                 logger.Debug("Detail");
                 logger.Fatal(new InvalidOperationException("down"), "Host stopped");
+                logger.Fatal("No host");
             });
 
             Assert.Equal(new[]
@@ -42,6 +47,7 @@ namespace Plugin.Extension.Tests
                 "Warn: Slow answer",
                 "Warn: Detail",
                 "Error: Host stopped | System.InvalidOperationException: down",
+                "Error: No host",
             }, lines);
         }
 
