@@ -13,7 +13,8 @@ namespace Plugin.Extension.Example
             var logger = new LoggerConfiguration().WriteTo.IikoSink().CreateLogger();
             logger.Information("Plugin {Name} started", Consts.PluginName);
             logger.Warning("Printer is low on paper");
-            logger.Error(new InvalidOperationException("Order not found"), "Order {Number} failed", 42);
+            logger.Error(new InvalidOperationException("Order not found"), "Order {Number} failed",
+                42);
         }
     }
 }
